@@ -1,0 +1,6 @@
+public class GameR
+{
+	public static int gameState;
+
+	public static bool bSound = true;
+}

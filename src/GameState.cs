@@ -1,0 +1,4 @@
+public class GameState
+{
+	public const int MENU = 1;
+}
