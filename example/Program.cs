@@ -17,7 +17,9 @@ public static class Program
 	public static void LoadMenu()
 	{
 		GameObject menu = new GameObject("UI Root");
-		menu.AddComponent<MenuFps1>().menuFps1 = new GameObject("Menu");
+		MenuFps1 menuFps1 = menu.AddComponent<MenuFps1>();
+		menuFps1.menuFps1 = new GameObject("Menu");
+		menuFps1.exitDialog = Panel("ExitDialog");
 		StoreFps1 store = menu.AddComponent<StoreFps1>();
 		store.levelFps1 = Panel("Level");
 		store.shopFps1 = Panel("Shop");
@@ -71,9 +73,10 @@ public static class Program
 		{
 			Handle(line);
 			Step();
+			MenuFps1 menu = MenuFps1.menuScript;
 			StoreFps1 store = StoreFps1.storeScript;
 			string shown = "";
-			foreach (GameObject panel in new[] { MenuFps1.menuScript.menuFps1, store.levelFps1, store.shopFps1, store.settingFps1 })
+			foreach (GameObject panel in new[] { menu.menuFps1, store.levelFps1, store.shopFps1, store.settingFps1, menu.exitDialog })
 			{
 				if (panel.activeSelf)
 				{

@@ -7,6 +7,8 @@ public class MenuFps1 : MonoBehaviour
 	
 	public GameObject menuFps1;
 
+	public GameObject exitDialog;
+
 
 	public static bool bStarted;
     private static Dictionary<string, int> ng;
@@ -88,6 +90,7 @@ public class MenuFps1 : MonoBehaviour
 
 	public void DelayOpenExitDialog()
 	{
+		exitDialog.SetActive(true);
 	}
 	
 	public  void ShowMenu()
