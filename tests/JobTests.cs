@@ -16,6 +16,7 @@ public class JobTests
 		ChartboostAds.bShowing = false;
 		Application.platform = RuntimePlatform.Android;
 		Program.LoadMenu();
+		// Runs the Invokes that this and earlier loads left pending, so that none fires inside a test.
 		Program.Step();
 		calls.Clear();
 		Application.openedURLs.Clear();
