@@ -45,39 +45,39 @@ public class U3dCallAndroid
 		{
 			return;
 		}
-        AndroidJavaClass iNTENT = new AndroidJavaClass("android.content.Intent");
-        AndroidJavaObject androidJavaObject = new AndroidJavaObject("android.content.Intent", new object[0]);
-        androidJavaObject.Call<AndroidJavaObject>("setAction", new object[1]
+        AndroidJavaClass intentClass = new AndroidJavaClass("android.content.Intent");
+        AndroidJavaObject intent = new AndroidJavaObject("android.content.Intent", new object[0]);
+        intent.Call<AndroidJavaObject>("setAction", new object[1]
 			{
-                iNTENT.GetStatic<string>("ACTION_SEND")
+                intentClass.GetStatic<string>("ACTION_SEND")
 				
 			});
-        androidJavaObject.Call<AndroidJavaObject>("setType", new object[1]
+        intent.Call<AndroidJavaObject>("setType", new object[1]
 			{
 				"text/plain"
 			});
-        androidJavaObject.Call<AndroidJavaObject>("putExtra", new object[2]
+        intent.Call<AndroidJavaObject>("putExtra", new object[2]
 			{
-                iNTENT.GetStatic<string>("EXTRA_SUBJECT"),
+                intentClass.GetStatic<string>("EXTRA_SUBJECT"),
                 Application.productName });
-        androidJavaObject.Call<AndroidJavaObject>("putExtra", new object[2]
+        intent.Call<AndroidJavaObject>("putExtra", new object[2]
 			{
-                iNTENT.GetStatic<string>("EXTRA_TEXT"),
+                intentClass.GetStatic<string>("EXTRA_TEXT"),
 				Application.productName + " Great Game. Download Url https://play.google.com/store/apps/details?id="+String.Format("com.army.frontline.shooting.strike.mission.calvizo")
 			});
         // NEW_TASK is set on the inner intent; the chooser wrapping it is what the current
         // activity starts.
-        androidJavaObject.Call<AndroidJavaObject>("setFlags", new object[1]
+        intent.Call<AndroidJavaObject>("setFlags", new object[1]
 			{
-                iNTENT.GetStatic<int>("FLAG_ACTIVITY_NEW_TASK")
+                intentClass.GetStatic<int>("FLAG_ACTIVITY_NEW_TASK")
 			});
-        AndroidJavaObject androidJavaObject2 = new AndroidJavaClass("com.unity3d.player.UnityPlayer").GetStatic<AndroidJavaObject>("currentActivity");
-        AndroidJavaObject obj = iNTENT.CallStatic<AndroidJavaObject>("createChooser", new object[2]
+        AndroidJavaObject currentActivity = new AndroidJavaClass("com.unity3d.player.UnityPlayer").GetStatic<AndroidJavaObject>("currentActivity");
+        AndroidJavaObject chooser = intentClass.CallStatic<AndroidJavaObject>("createChooser", new object[2]
 			{
-				androidJavaObject,
+				intent,
 				"Share Games"
 			});
-        androidJavaObject2.Call("startActivity", obj);
+        currentActivity.Call("startActivity", chooser);
 	}
 
 	
