@@ -32,10 +32,6 @@ public class U3dCallAndroid
 		{
 			return;
 		}
-		if (ChartboostAds.bShowing)
-		{
-			return;
-		}
         Application.OpenURL("market://details?id=com.army.frontline.shooting.strike.mission.calvizo");
 	}
 	
