@@ -10,7 +10,7 @@ public class GameSoundManagerPlay : MonoBehaviour
 
 	private void Start()
 	{
-		gameAudio = base.gameObject.AddComponent<AudioSource>();
+		gameAudio = gameObject.AddComponent<AudioSource>();
 		gameAudio.loop = false;
 		gameAudio.playOnAwake = false;
 		gameAudio.volume = 1f;
