@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: the members that the game's scripts, the start and the tests call.
+// Stand-in for the Unity engine: the members that the game's scripts, the example and the tests call.
 // Nothing is rendered and there is no scene file: the host creates the objects, sends Start and
 // Update with SendMessage, moves Time.time on and runs what is due with MonoBehaviour.RunInvokes.
 using System;

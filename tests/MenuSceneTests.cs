@@ -4,13 +4,13 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests
+public class MenuSceneTests
 {
 	const string ShowAd = "com.unity3d.player.z.show_ad()";
 
 	static readonly List<string> calls = AndroidJavaObject.calls;
 
-	public JobTests()
+	public MenuSceneTests()
 	{
 		GameR.bSound = true;
 		ChartboostAds.bShowing = false;
